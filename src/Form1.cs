@@ -166,7 +166,7 @@ namespace khidSharp
                 webClient.DownloadFile(HtmlUrl + Album + "/" + TrackName, OutPath);
                 // The single query picks out the audio tag line. Its src value becomes the only
                 // entry in the list file, and the next line uses that entry as the download URL.
-                HTMLParser.ParseLineForTracks(OutPath, new string[] { "<audio id=\"audio\" controls preload=\"auto\" src=\"https://vgmsite.com/soundtracks/" });
+                HTMLParser.ParseLineForTracks(OutPath, new string[] { "<audio id=\"audio\" controls preload=\"auto\" src=\"" + BaseUrl });
                 webClient.DownloadFile(File.ReadAllText(OutPath + ".list"), DownloadFolder + Album + @"\" + TrackName);
                 File.Delete(OutPath + ".list");
             }

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using Xunit;
 
@@ -56,6 +58,50 @@ namespace khidSharp.Tests
                 Form.UpdateDownloadLog("m" + i);
             }
             Assert.Equal("m27", DownloadLog.Text);
+        }
+
+        /// <summary>
+        /// Starts the stand-in on a free loopback port, serving one album of two tracks, and points
+        /// the program at it.
+        /// </summary>
+        private HttpListener StartSite()
+        {
+            Directory.CreateDirectory(TempFolder + "site/album");
+            File.WriteAllText(TempFolder + "site/album/one track.mp3", "first bytes");
+            File.WriteAllText(TempFolder + "site/album/two.mp3", "second bytes");
+            TcpListener Free = new TcpListener(IPAddress.Loopback, 0);
+            Free.Start();
+            int Port = ((IPEndPoint)Free.LocalEndpoint).Port;
+            Free.Stop();
+            Program.UseSite("http://127.0.0.1:" + Port);
+
+            return SoundtrackSite.Site.Start(TempFolder + "site", Port);
+        }
+
+        [Fact]
+        public void DownloadAlbumSavesEveryTrackAndLogsThem()
+        {
+            using (HttpListener Site = StartSite())
+            {
+                Form.DownloadAlbum("album", true, false);
+            }
+
+            Assert.Equal("first bytes", File.ReadAllText(Form1.DownloadFolder + @"album\one track.mp3"));
+            Assert.Equal("second bytes", File.ReadAllText(Form1.DownloadFolder + @"album\two.mp3"));
+            Assert.Equal("Downloading Album: album\nDownloading Track: album/one track.mp3\nDownloading Track: album/two.mp3", Form.Controls["DownloadLog"].Text);
+        }
+
+        [Fact]
+        public void DownloadTrackSavesThatTrack()
+        {
+            using (HttpListener Site = StartSite())
+            {
+                Form.DownloadAlbum("album", false, false);
+                Form.DownloadTrack("album", "two.mp3", false);
+            }
+
+            Assert.Equal("second bytes", File.ReadAllText(Form1.DownloadFolder + @"album\two.mp3"));
+            Assert.False(File.Exists(Form1.DownloadFolder + @"album\one track.mp3"));
         }
     }
 }

@@ -101,7 +101,7 @@ namespace khidSharp
             if (DownloadTracks)
             {
                 UpdateDownloadLog("Downloading Album: " + Album);
-                WebClient webClient = new WebClient();
+                using WebClient webClient = new WebClient();
                 string OutPath = DownloadFolder + Album + ".html";
                 webClient.DownloadFile(HtmlUrl + Album, OutPath);
                 // A line counts as a track link only if it contains both the album name and "MB".
@@ -159,7 +159,7 @@ namespace khidSharp
                 File.Delete(DownloadFolder + Album + @"\" + TrackName + ".mp3");
             }
             UpdateDownloadLog("Downloading Track: " + Album + "/" + TrackName);
-            WebClient webClient = new WebClient();
+            using WebClient webClient = new WebClient();
             try
             {
                 string OutPath = DownloadFolder + Album + @"\" + TrackName + ".html";

@@ -173,7 +173,12 @@ namespace khidSharp
             catch (Exception)
             {
                 MessageBox.Show("Invalid Album Or Track Name.");
-                Directory.Delete(DownloadFolder + Album);
+                // Only a single track download (Verbose) removes its album folder, and only while
+                // it is empty, so an album download keeps its folder and goes on with the next track.
+                if (Verbose is true && Album != "" && Directory.GetFileSystemEntries(DownloadFolder + Album).Length == 0)
+                {
+                    Directory.Delete(DownloadFolder + Album);
+                }
                 return;
             }
             if (Verbose is true)

@@ -103,5 +103,39 @@ namespace khidSharp.Tests
             Assert.Equal("second bytes", File.ReadAllText(Form1.DownloadFolder + @"album\two.mp3"));
             Assert.False(File.Exists(Form1.DownloadFolder + @"album\one track.mp3"));
         }
+
+        /// <summary>
+        /// Closes each box that opens over the main window, as a user pressing OK or Cancel.
+        /// </summary>
+        private Timer CloseDialogs()
+        {
+            Timer Closer = new Timer { Interval = 200 };
+            Closer.Tick += (sender, e) =>
+            {
+                foreach (Form Open in Application.OpenForms.Cast<Form>().Where(Box => Box != Form).ToList())
+                {
+                    Open.Close();
+                }
+            };
+            Closer.Start();
+
+            return Closer;
+        }
+
+        [Fact]
+        public void DownloadAlbumGoesOnPastFailingTracksAndKeepsItsFolder()
+        {
+            using (HttpListener Site = StartSite())
+            using (Timer Closer = CloseDialogs())
+            {
+                // A '#' in a track's link cuts its page address short, so the site has no such page.
+                File.WriteAllText(TempFolder + "site/album/0 #1.mp3", "");
+                File.WriteAllText(TempFolder + "site/album/0 #2.mp3", "");
+                Form.DownloadAlbum("album", true, false);
+            }
+
+            Assert.True(Directory.Exists(Form1.DownloadFolder + "album"));
+            Assert.Equal("second bytes", File.ReadAllText(Form1.DownloadFolder + @"album\two.mp3"));
+        }
     }
 }

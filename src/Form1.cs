@@ -60,8 +60,9 @@ namespace khidSharp
             {
                 MessageBox.Show("Something Went Wrong. :(", "CyroNor KHID#");
                 // The album folder is removed only when it is empty, so tracks already downloaded
-                // into it are kept.
-                if (Directory.GetFileSystemEntries(DownloadFolder + tmpList[0]).Length == 0)
+                // into it are kept. An empty album name, as from Cancel, names the downloads folder
+                // itself, which stays.
+                if (tmpList[0] != "" && Directory.GetFileSystemEntries(DownloadFolder + tmpList[0]).Length == 0)
                 {
                     Directory.Delete(DownloadFolder + tmpList[0]);
                 }

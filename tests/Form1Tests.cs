@@ -137,5 +137,16 @@ namespace khidSharp.Tests
             Assert.True(Directory.Exists(Form1.DownloadFolder + "album"));
             Assert.Equal("second bytes", File.ReadAllText(Form1.DownloadFolder + @"album\two.mp3"));
         }
+
+        [Fact]
+        public void CancellingDownloadTrackKeepsTheDownloadFolder()
+        {
+            using (Timer Closer = CloseDialogs())
+            {
+                ((ToolStripMenuItem)Form.MainMenuStrip.Items[2]).DropDownItems[0].PerformClick();
+            }
+
+            Assert.True(Directory.Exists(Form1.DownloadFolder));
+        }
     }
 }

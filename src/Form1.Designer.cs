@@ -20,7 +20,7 @@ namespace khidSharp
 
         private ToolStripMenuItem downloadAlbumToolStripMenuItem1;
 
-        private ToolStripMenuItem exitToolStripMenuItem1;
+        private ToolStripMenuItem fileToolStripMenuItem;
 
         private Label label1;
 
@@ -46,7 +46,7 @@ namespace khidSharp
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
             menuStrip1 = new MenuStrip();
-            exitToolStripMenuItem1 = new ToolStripMenuItem();
+            fileToolStripMenuItem = new ToolStripMenuItem();
             aboutKHIDToolStripMenuItem = new ToolStripMenuItem();
             exitToolStripMenuItem = new ToolStripMenuItem();
             searchToolStripMenuItem = new ToolStripMenuItem();
@@ -63,19 +63,19 @@ namespace khidSharp
             // 
             // menuStrip1
             // 
-            menuStrip1.Items.AddRange(new ToolStripItem[] { exitToolStripMenuItem1, searchToolStripMenuItem, downloadToolStripMenuItem });
+            menuStrip1.Items.AddRange(new ToolStripItem[] { fileToolStripMenuItem, searchToolStripMenuItem, downloadToolStripMenuItem });
             menuStrip1.Location = new System.Drawing.Point(0, 0);
             menuStrip1.Name = "menuStrip1";
             menuStrip1.Size = new System.Drawing.Size(800, 24);
             menuStrip1.TabIndex = 0;
             menuStrip1.Text = "menuStrip1";
             // 
-            // exitToolStripMenuItem1
+            // fileToolStripMenuItem
             // 
-            exitToolStripMenuItem1.DropDownItems.AddRange(new ToolStripItem[] { aboutKHIDToolStripMenuItem, exitToolStripMenuItem });
-            exitToolStripMenuItem1.Name = "exitToolStripMenuItem1";
-            exitToolStripMenuItem1.Size = new System.Drawing.Size(37, 20);
-            exitToolStripMenuItem1.Text = "File";
+            fileToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { aboutKHIDToolStripMenuItem, exitToolStripMenuItem });
+            fileToolStripMenuItem.Name = "fileToolStripMenuItem";
+            fileToolStripMenuItem.Size = new System.Drawing.Size(37, 20);
+            fileToolStripMenuItem.Text = "File";
             // 
             // aboutKHIDToolStripMenuItem
             // 

@@ -17,17 +17,15 @@ namespace khidSharp
             File.Delete(InFile);
             foreach (string Line in AllFileLines)
             {
-                bool Retry;
-
-                Retry = true;
+                bool Matches = true;
                 foreach (string Query in SearchQuerys)
                 {
                     if (!Line.Contains(Query))
                     {
-                        Retry = false; // Just so we don't get random crap
+                        Matches = false; // Just so we don't get random crap
                     }
                 }
-                if (Retry)
+                if (Matches)
                 {
                     // Splitting on '"' puts the third quoted value at index 5. For a="x" b="y"
                     // c="z", index 5 is z. A matching line with fewer than three quoted values

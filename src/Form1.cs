@@ -116,7 +116,7 @@ namespace khidSharp
                     DownloadTrack(Album, TrackName, false);
                 }
                 File.Delete(OutPath + ".list");
-                if (Verbose is true)
+                if (Verbose)
                 {
                     MessageBox.Show("Album Downloaded.", "CyroNor KHID#");
                 }
@@ -176,13 +176,13 @@ namespace khidSharp
                 MessageBox.Show("Invalid Album Or Track Name.");
                 // Only a single track download (Verbose) removes its album folder, and only while
                 // it is empty, so an album download keeps its folder and goes on with the next track.
-                if (Verbose is true && Album != "" && Directory.GetFileSystemEntries(DownloadFolder + Album).Length == 0)
+                if (Verbose && Album != "" && Directory.GetFileSystemEntries(DownloadFolder + Album).Length == 0)
                 {
                     Directory.Delete(DownloadFolder + Album);
                 }
                 return;
             }
-            if (Verbose is true)
+            if (Verbose)
             {
                 MessageBox.Show("Track Downloaded.", "CyroNor KHID#");
             }

@@ -15,8 +15,6 @@ namespace khidSharp
         private void OkButton_Click(object sender, EventArgs e)
         {
             Close();
-
-            return;
         }
     }
 }

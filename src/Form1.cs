@@ -37,8 +37,6 @@ namespace khidSharp
             {
                 Directory.CreateDirectory(DownloadFolder);
             }
-
-            return;
         }
 
         private void DownloadTrackToolStripMenuItem1_Click(object sender, EventArgs e)
@@ -66,10 +64,7 @@ namespace khidSharp
                 {
                     Directory.Delete(DownloadFolder + tmpList[0]);
                 }
-                return;
             }
-
-            return;
         }
 
         public void UpdateDownloadLog(string Message)
@@ -135,7 +130,6 @@ namespace khidSharp
             catch (Exception)
             {
                 MessageBox.Show("Something Went Wrong. :(", "CyroNor KHID#");
-                return;
             }
         }
 
@@ -186,8 +180,6 @@ namespace khidSharp
             {
                 MessageBox.Show("Track Downloaded.", "CyroNor KHID#");
             }
-
-            return;
         }
 
         private void ExitToolStripMenuItem_Click(object sender, EventArgs e)
@@ -199,30 +191,22 @@ namespace khidSharp
             }
 
             Environment.Exit(0);
-
-            return;
         }
 
         private void AboutKHIDToolStripMenuItem_Click(object sender, EventArgs e)
         {
             AboutBox1 About = new AboutBox1();
             About.Show();
-
-            return;
         }
 
         private void SearchForAlbumToolStripMenuItem_Click(object sender, EventArgs e)
         {
             MessageBox.Show("Search Functions Will Be Implemented In Version 1.0.3.", "CyroNor KHID#", MessageBoxButtons.OK);
-
-            return;
         }
 
         private void SearchForTrackToolStripMenuItem_Click(object sender, EventArgs e)
         {
             MessageBox.Show("Search Functions Will Be Implemented In Version 1.0.3.", "CyroNor KHID#", MessageBoxButtons.OK);
-
-            return;
         }
     }
 }

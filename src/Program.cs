@@ -24,8 +24,6 @@ namespace khidSharp
                 Form1.HtmlUrl = Site + "/game-soundtracks/album/";
                 Form1.BaseUrl = Site + "/soundtracks/";
             }
-
-            return;
         }
     }
 }

@@ -89,8 +89,6 @@ namespace SoundtrackSite
                 Context.Response.OutputStream.Write(Body, 0, Body.Length);
             }
             Context.Response.Close();
-
-            return;
         }
     }
 }

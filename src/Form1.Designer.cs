@@ -4,7 +4,7 @@ namespace khidSharp
 {
     public partial class Form1 : Form
     {
-        private System.ComponentModel.IContainer components;
+        private System.ComponentModel.IContainer components = null;
 
         private MenuStrip menuStrip1;
 

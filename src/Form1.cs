@@ -57,13 +57,7 @@ namespace khidSharp
             catch (Exception)
             {
                 MessageBox.Show("Something Went Wrong. :(", "CyroNor KHID#");
-                // The album folder is removed only when it is empty, so tracks already downloaded
-                // into it are kept. An empty album name, as from Cancel, names the downloads folder
-                // itself, which stays.
-                if (tmpList[0] != "" && Directory.GetFileSystemEntries(DownloadFolder + tmpList[0]).Length == 0)
-                {
-                    Directory.Delete(DownloadFolder + tmpList[0]);
-                }
+                DeleteAlbumFolderIfEmpty(tmpList[0]);
             }
         }
 
@@ -142,6 +136,19 @@ namespace khidSharp
             return !string.IsNullOrEmpty(Name) && Name != "." && Name != ".." && Name.IndexOfAny(Path.GetInvalidFileNameChars()) < 0;
         }
 
+        /// <summary>
+        /// The album folder is removed only when it is empty, so tracks already downloaded into it
+        /// are kept. An empty album name, as from Cancel, names the downloads folder itself, which
+        /// stays.
+        /// </summary>
+        private static void DeleteAlbumFolderIfEmpty(string Album)
+        {
+            if (Album != "" && Directory.GetFileSystemEntries(DownloadFolder + Album).Length == 0)
+            {
+                Directory.Delete(DownloadFolder + Album);
+            }
+        }
+
         public void DownloadTrack(string Album, string TrackName, bool Verbose)
         {
             if (!IsPlainFileName(TrackName))
@@ -168,11 +175,11 @@ namespace khidSharp
             catch (Exception)
             {
                 MessageBox.Show("Invalid Album Or Track Name.");
-                // Only a single track download (Verbose) removes its album folder, and only while
-                // it is empty, so an album download keeps its folder and goes on with the next track.
-                if (Verbose && Album != "" && Directory.GetFileSystemEntries(DownloadFolder + Album).Length == 0)
+                // Only a single track download (Verbose) removes its album folder, so an album
+                // download keeps its folder and goes on with the next track.
+                if (Verbose)
                 {
-                    Directory.Delete(DownloadFolder + Album);
+                    DeleteAlbumFolderIfEmpty(Album);
                 }
                 return;
             }
